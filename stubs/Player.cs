@@ -63,8 +63,9 @@ public class Player {
 			}
 			player.Frame((float)clock.Elapsed.TotalSeconds);
 			clock.Restart();
-			if (player.Screen != shown)
-				Console.WriteLine(shown = player.Screen);
+			var screen = player.Screen;
+			if (screen != shown)
+				Console.WriteLine(shown = screen);
 			Thread.Sleep(100);
 		}
 	}
