@@ -107,6 +107,12 @@ public class CrotaTimer : MonoBehaviour {
 			rend.fillAmount = 1-( Mathf.Abs(seconds - 540)/60);
 			message.text = "Until Crota Enrage";
 		}
+		else
+		{
+			label.text = "0";
+			rend.fillAmount = 1f;
+			message.text = "Crota Enrage";
+		}
 
 
 		// This covers the first ten seconds of the fourth minute, from 180 to 190 s exclusive.
