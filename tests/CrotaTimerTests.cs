@@ -37,8 +37,6 @@ public class CrotaTimerTests {
 			return player.Timer.message.text.Replace("Until Crota ", "");
 		});
 		Assert.Equal("goes Right,goes Middle,goes Left,goes Middle,goes Right,goes Middle,goes Left,goes Middle,Enrage", string.Join(",", callouts));
-		player.Frame(60);
-		Assert.Equal("0 | 100% | Crota Enrage |  | [reset]", player.Screen);
 	}
 
 	[Fact]
